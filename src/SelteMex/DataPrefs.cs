@@ -1,0 +1,10 @@
+namespace SelteMex
+{
+	/// <summary>
+	/// This class has no members.
+	/// </summary>
+	public class DataPrefs
+	{
+
+	}
+}
