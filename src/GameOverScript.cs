@@ -2,8 +2,9 @@ using UnityEngine;
 using SelteMex;
 using UnityEngine.UI;
 /// <summary>
-/// Shows the game-over menu, freezes the limo and plays the next interstitial in the shared
-/// rotation. Each menu button sets timeScale back to 1 before it leaves the menu.
+/// Shows the game-over menu, freezes the limo, plays the next interstitial in the shared
+/// rotation and pauses the game. Each menu button sets timeScale back to 1 before it leaves the
+/// menu.
 /// </summary>
 public class GameOverScript : MonoBehaviour {
 
@@ -83,6 +84,7 @@ public class GameOverScript : MonoBehaviour {
 				AdNumber++;
 				PlayerPrefs.SetInt("Ads",AdNumber);
 			}
+			Time.timeScale = 0;
 		}
 	}
 

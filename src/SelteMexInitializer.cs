@@ -94,10 +94,7 @@ public class SelteMexInitializer : SelteMex.PELDERIXNetworkHandlerDelegate {
 		SelteMex.MelrovikAds.onApplicationQuit ();
 	}
 	
-	/// <summary>
-	/// Unity's pause message is OnApplicationPause, and this name starts with a lowercase letter.
-	/// </summary>
-	private void onApplicationPause( bool isPaused ) {
+	private void OnApplicationPause( bool isPaused ) {
 		SelteMex.MelrovikAds.onApplicationPause (isPaused);
 	}
 	

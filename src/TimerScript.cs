@@ -51,7 +51,7 @@ public class TimerScript : MonoBehaviour
 
 	private void Update()
 	{
-		// Fires again every frame until timeScale becomes 0.
+		// Fires once: GameOverMenuCall pauses the game, setting timeScale to 0.
 		if (this.TimeValue == 0f && Time.timeScale != 0f)
 		{
 			this.GameOverMenuObject.GetComponent<GameOverScript>().GameOverMenuCall();
