@@ -11,9 +11,9 @@ public class AdTests
 	{
 		Scene.Load("MainMenuScene");
 		StringWriter output = Scene.Output();
-		SelteMexInitializer initializer = Scene.Add<SelteMexInitializer>();
+		SelteMexInitializer initializer = Inspector.Add<SelteMexInitializer>();
 		initializer.DisplayBanner = initializer.DisplayInterestitial = initializer.logMainMenu = true;
-		Scene.Add<AdScript>();
+		Inspector.Add<AdScript>();
 
 		Engine.Frame(0.25f);
 		initializer.gameObject.SendMessage("OnApplicationPause", true);
@@ -26,7 +26,7 @@ public class AdTests
 		}
 
 		Scene.Load("MainMenuScene");
-		Scene.Add<SelteMexInitializer>();
+		Inspector.Add<SelteMexInitializer>();
 		Engine.Frame(0.25f);
 
 		Assert.Contains("getInterestitial(BackToMenu)", output.ToString());

@@ -9,7 +9,7 @@ public class ColourTests
 	public void EachColourButtonPaintsTheLimoAndSavesTheChoice()
 	{
 		Scene.Load("CarColorSelectionScene");
-		CarColorChangeScript script = Scene.Add<CarColorChangeScript>();
+		CarColorChangeScript script = Inspector.Add<CarColorChangeScript>();
 		script.Limo.AddComponent<Renderer>();
 
 		foreach (string colour in Colours) {

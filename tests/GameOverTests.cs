@@ -8,10 +8,10 @@ public class GameOverTests
 	static GameOverScript Level(out TimerScript timer)
 	{
 		Scene.Load("Level1");
-		GameOverScript gameOver = Scene.Add<GameOverScript>("GameOverMenuObject");
+		GameOverScript gameOver = Inspector.Add<GameOverScript>();
 		gameOver.Limo.AddComponent<Rigidbody>();
 		gameOver.GameOverMenu.SetActive(false);
-		timer = Scene.Add<TimerScript>("TimerScript");
+		timer = Inspector.Add<TimerScript>();
 		timer.GameOverMenuObject = gameOver.gameObject;
 		timer.GameOverSound.SetActive(false);
 		return gameOver;

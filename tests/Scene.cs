@@ -1,13 +1,11 @@
 using System;
 using System.IO;
-using System.Reflection;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// The host's part for the tests: a fresh scene, and the Inspector's fields.
+// The host's part for the tests; the Inspector's is example/Inspector.cs.
 static class Scene
 {
 	public static void Load(string name)
@@ -28,27 +26,5 @@ static class Scene
 		StringWriter output = new StringWriter();
 		Console.SetOut(output);
 		return output;
-	}
-
-	public static Material Mat(string name)
-	{
-		Material m = new Material(new Shader());
-		m.name = name;
-		return m;
-	}
-
-	// Adds T to a new object and gives each of its unset object, image, text and material fields one
-	// of its own, named after the field, as a scene would.
-	public static T Add<T>(string objectName = null) where T : Component, new()
-	{
-		T c = new GameObject(objectName ?? typeof(T).Name).AddComponent<T>();
-		foreach (FieldInfo f in typeof(T).GetFields()) {
-			if (f.GetValue(c) != null) continue;
-			if (f.FieldType == typeof(GameObject)) f.SetValue(c, new GameObject(f.Name));
-			else if (f.FieldType == typeof(Image)) f.SetValue(c, new GameObject(f.Name).AddComponent<Image>());
-			else if (f.FieldType == typeof(Text)) f.SetValue(c, new GameObject(f.Name).AddComponent<Text>());
-			else if (f.FieldType == typeof(Material)) f.SetValue(c, Mat(f.Name));
-		}
-		return c;
 	}
 }

@@ -1,0 +1,35 @@
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// The Inspector's part of the host: gives each unset object, image, text and material field of a
+/// component one of its own, named after the field, as a scene would hold them.
+/// </summary>
+public static class Inspector
+{
+	public static T Fill<T>(T component) where T : Component
+	{
+		foreach (FieldInfo f in component.GetType().GetFields()) {
+			if (f.GetValue(component) != null) continue;
+			if (f.FieldType == typeof(GameObject)) f.SetValue(component, new GameObject(f.Name));
+			else if (f.FieldType == typeof(Image)) f.SetValue(component, new GameObject(f.Name).AddComponent<Image>());
+			else if (f.FieldType == typeof(Text)) f.SetValue(component, new GameObject(f.Name).AddComponent<Text>());
+			else if (f.FieldType == typeof(Material)) f.SetValue(component, Mat(f.Name));
+		}
+		return component;
+	}
+
+	/// <summary>Adds the component to a new object named after it, its fields filled.</summary>
+	public static T Add<T>() where T : Component, new()
+	{
+		return Fill(new GameObject(typeof(T).Name).AddComponent<T>());
+	}
+
+	public static Material Mat(string name)
+	{
+		Material material = new Material(new Shader());
+		material.name = name;
+		return material;
+	}
+}
