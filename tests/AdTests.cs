@@ -33,4 +33,28 @@ public class AdTests
 		Assert.Single(Regex.Matches(output.ToString(), "setConfig"));
 		Assert.Single(Regex.Matches(output.ToString(), "getInterestitial\\(MainMenu"));
 	}
+
+	[Fact]
+	public void AdTestScreenButtonsMakeTheirCalls()
+	{
+		Scene.Load("AdExampleScene");
+		StringWriter output = Scene.Output();
+		PelderixAdExampleScript script = Inspector.Add<PelderixAdExampleScript>();
+		Engine.Frame(0.25f);
+
+		string[,] calls = {
+			{ "MainMenu", "getInterestitial(MainMenu)" }, { "BackToMenu", "getInterestitial(BackToMenu)" }, { "Pause", "getInterestitial(Pause)" },
+			{ "GamePlay", "getInterestitial(GamePlay)" }, { "GamePlay1", "getInterestitial(GamePlay1)" }, { "Sign In", "Sign In Failed...." },
+			{ "Leaderboard", "showLeaderboard(leaderboard_kill_board)" }, { "Achievements", "showAcievements()" },
+			{ "Unlock Acheivement", "unlockAchievement(achievement_6)" }, { "Submit Score", "SubmitScore(leaderboard_kill_board, 99999)" },
+			{ "Log Screen", "logScreen(MainMenu)" }, { "Log Event", "logEvent(Category, CLicked)" },
+			{ "Log Transaction", "logTransaction(Category, Action, Label, 20)" }, { "Send Invite", "sendAppInvite(New Game, Try this awesome game.)" },
+			{ "Rewarded Video", "User Incentivize Call Back. Update Prefs Here" } };
+		for (int i = 0; i < calls.GetLength(0); i++) {
+			GUI.pressed = calls[i, 0];
+			script.gameObject.SendMessage("OnGUI");
+			Assert.EndsWith(calls[i, 1] + "\n", output.ToString().Replace("\r", ""));
+		}
+		GUI.pressed = null;
+	}
 }

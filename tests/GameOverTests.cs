@@ -43,4 +43,29 @@ public class GameOverTests
 		Assert.Equal(1, PlayerPrefs.GetInt("Ads"));
 		Assert.Single(Regex.Matches(output.ToString(), "getInterestitial"));
 	}
+
+	[Fact]
+	public void GameOverButtonsUnpauseThenResumeRestartOrLeave()
+	{
+		TimerScript timer;
+		GameOverScript gameOver = Level(out timer);
+		gameOver.GameOverMenuCall();
+
+		gameOver.ResumeButtonClick2();
+		Assert.Equal(1, Time.timeScale);
+		Assert.True(!gameOver.GameOverMenu.activeSelf && gameOver.Race.activeSelf && gameOver.TimerText.activeSelf);
+
+		Time.timeScale = 0;
+		gameOver.RestartButtonClick2();
+		Engine.Frame(0.25f);
+		Assert.Equal(1, Time.timeScale);
+		Assert.Equal("Level1", Application.loadedLevelName);
+		Assert.Null(GameObject.Find("TimerScript"));
+
+		Time.timeScale = 0;
+		gameOver.MainMenuButtonClick2();
+		Engine.Frame(0.25f);
+		Assert.Equal(1, Time.timeScale);
+		Assert.Equal("MainMenuScene", Application.loadedLevelName);
+	}
 }

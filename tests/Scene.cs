@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -26,5 +27,22 @@ static class Scene
 		StringWriter output = new StringWriter();
 		Console.SetOut(output);
 		return output;
+	}
+
+	// The limo as a level holds it: tagged, with its body and collider.
+	public static Collider Car(GameObject limo)
+	{
+		limo.tag = "limo";
+		limo.AddComponent<Rigidbody>();
+		return limo.AddComponent<Collider>();
+	}
+
+	// A parking spot on the given object, draining the given ring.
+	public static DiscSpotScript Spot(GameObject on, GameObject limo, Image ring)
+	{
+		DiscSpotScript spot = on.AddComponent<DiscSpotScript>();
+		spot.Limo = limo;
+		spot.RingImage = ring;
+		return Inspector.Fill(spot);
 	}
 }
