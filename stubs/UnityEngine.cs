@@ -4,7 +4,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -176,8 +175,6 @@ namespace UnityEngine
 		internal List<Component> components = new List<Component>();
 		bool active = true;
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -255,8 +252,6 @@ namespace UnityEngine
 		public Transform transform { get { return gameObject.transform; } }
 		public string name { get { return gameObject.name; } }
 		public string tag { get { return gameObject.tag; } }
-
-		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 	}
 
 	public class Transform : Component
