@@ -68,7 +68,7 @@ namespace UnityEngine
 
 		static bool Running(Behaviour b)
 		{
-			return b.enabled && b.gameObject.activeInHierarchy && scene.Contains(b.gameObject);
+			return b.enabled && b.gameObject.activeInHierarchy;
 		}
 
 		// Awake (once) and OnEnable when an object becomes active; OnDisable when it stops being

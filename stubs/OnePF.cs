@@ -77,7 +77,7 @@ namespace OnePF
 				return;
 			}
 			Purchase purchase = new Purchase();
-			purchase.Sku = skus.ContainsKey(sku) ? skus[sku] : sku;
+			purchase.Sku = sku;
 			owned[sku] = purchase;
 			if (OpenIABEventManager.purchaseSucceededEvent != null) OpenIABEventManager.purchaseSucceededEvent(purchase);
 		}
@@ -93,14 +93,11 @@ namespace OnePF
 
 		public static void consumeProduct(Purchase purchase)
 		{
-			foreach (KeyValuePair<string, Purchase> p in owned) {
-				if (p.Value == purchase) {
-					owned.Remove(p.Key);
-					if (OpenIABEventManager.consumePurchaseSucceededEvent != null) OpenIABEventManager.consumePurchaseSucceededEvent(purchase);
-					return;
-				}
+			if (owned.Remove(purchase.Sku)) {
+				if (OpenIABEventManager.consumePurchaseSucceededEvent != null) OpenIABEventManager.consumePurchaseSucceededEvent(purchase);
+			} else if (OpenIABEventManager.consumePurchaseFailedEvent != null) {
+				OpenIABEventManager.consumePurchaseFailedEvent("not owned");
 			}
-			if (OpenIABEventManager.consumePurchaseFailedEvent != null) OpenIABEventManager.consumePurchaseFailedEvent("not owned");
 		}
 	}
 }
