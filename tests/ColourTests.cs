@@ -66,12 +66,8 @@ public class ColourTests
 		Assert.False(script.LockDialog.activeSelf || script.OK.activeSelf);
 		Assert.True(script.BackButton.activeSelf && script.NextButton.activeSelf);
 
-		script.Back();
-		Engine.Frame(0.25f);
-		Assert.Equal("MainMenuScene", Application.loadedLevelName);
-		script.Next();
-		Engine.Frame(0.25f);
-		Assert.Equal("LevelSelectionScene", Application.loadedLevelName);
+		Scene.Press(script.Back, "MainMenuScene");
+		Scene.Press(script.Next, "LevelSelectionScene");
 	}
 
 	[Fact]

@@ -56,16 +56,12 @@ public class GameOverTests
 		Assert.True(!gameOver.GameOverMenu.activeSelf && gameOver.Race.activeSelf && gameOver.TimerText.activeSelf);
 
 		Time.timeScale = 0;
-		gameOver.RestartButtonClick2();
-		Engine.Frame(0.25f);
+		Scene.Press(gameOver.RestartButtonClick2, "Level1");
 		Assert.Equal(1, Time.timeScale);
-		Assert.Equal("Level1", Application.loadedLevelName);
 		Assert.Null(GameObject.Find("TimerScript"));
 
 		Time.timeScale = 0;
-		gameOver.MainMenuButtonClick2();
-		Engine.Frame(0.25f);
+		Scene.Press(gameOver.MainMenuButtonClick2, "MainMenuScene");
 		Assert.Equal(1, Time.timeScale);
-		Assert.Equal("MainMenuScene", Application.loadedLevelName);
 	}
 }

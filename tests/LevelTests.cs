@@ -24,13 +24,9 @@ public class LevelTests
 		Assert.True(!script.LockDialog.activeSelf && !script.OK.activeSelf && script.Back.activeSelf);
 
 		for (int n = 1; n <= 8; n++) {
-			typeof(LevelSelectionScript).GetMethod("Level" + n).Invoke(script, null);
-			Engine.Frame(0.25f);
-			Assert.Equal("Level" + n, Application.loadedLevelName);
+			Scene.Press(() => typeof(LevelSelectionScript).GetMethod("Level" + n).Invoke(script, null), "Level" + n);
 		}
-		script.Back_Click();
-		Engine.Frame(0.25f);
-		Assert.Equal("CarColorSelectionScene", Application.loadedLevelName);
+		Scene.Press(script.Back_Click, "CarColorSelectionScene");
 	}
 
 	[Fact]
@@ -187,16 +183,10 @@ public class LevelTests
 		Scene.Frames(3, 1);
 		Assert.Equal("172", timer.Timer.text);
 
-		success.RestartButtonClick2();
-		Engine.Frame(0.25f);
-		Assert.Equal("Level1", Application.loadedLevelName);
+		Scene.Press(success.RestartButtonClick2, "Level1");
 		Assert.Null(GameObject.Find("LevelCompleteDialog"));
-		success.NextButtonClick2();
-		Engine.Frame(0.25f);
-		Assert.Equal("Level2", Application.loadedLevelName);
-		success.MainMenuButtonClick2();
-		Engine.Frame(0.25f);
-		Assert.Equal("MainMenuScene", Application.loadedLevelName);
+		Scene.Press(success.NextButtonClick2, "Level2");
+		Scene.Press(success.MainMenuButtonClick2, "MainMenuScene");
 	}
 
 	[Fact]
@@ -210,9 +200,7 @@ public class LevelTests
 		for (int n = 2; n <= 9; n++) {
 			Assert.Equal(0, PlayerPrefs.GetInt("Level_" + n + "_Unlock"));
 		}
-		success.NextButtonClick2();
-		Engine.Frame(0.25f);
-		Assert.Equal("MainMenuScene", Application.loadedLevelName);
+		Scene.Press(success.NextButtonClick2, "MainMenuScene");
 	}
 
 	[Fact]
@@ -244,12 +232,8 @@ public class LevelTests
 
 		script.ResumeButton2();
 		Assert.False(script.MainDialog.activeSelf);
-		script.RestartButton2();
-		Engine.Frame(0.25f);
-		Assert.Equal("Level3", Application.loadedLevelName);
+		Scene.Press(script.RestartButton2, "Level3");
 		Assert.Null(GameObject.Find("MainDialog"));
-		script.MainMenu2();
-		Engine.Frame(0.25f);
-		Assert.Equal("MainMenuScene", Application.loadedLevelName);
+		Scene.Press(script.MainMenu2, "MainMenuScene");
 	}
 }

@@ -22,6 +22,14 @@ static class Scene
 		for (int i = 0; i < count; i++) Engine.Frame(seconds);
 	}
 
+	// A button that loads a scene: the load takes effect on the next frame.
+	public static void Press(Action button, string loads)
+	{
+		button();
+		Engine.Frame(0.25f);
+		Assert.Equal(loads, Application.loadedLevelName);
+	}
+
 	public static StringWriter Output()
 	{
 		StringWriter output = new StringWriter();
