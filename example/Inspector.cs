@@ -26,6 +26,14 @@ public static class Inspector
 		return Fill(new GameObject(typeof(T).Name).AddComponent<T>());
 	}
 
+	// The limo as a level holds it: tagged, with its body and collider.
+	public static Collider Car(GameObject limo)
+	{
+		limo.tag = "limo";
+		limo.AddComponent<Rigidbody>();
+		return limo.AddComponent<Collider>();
+	}
+
 	public static Material Mat(string name)
 	{
 		Material material = new Material(new Shader());

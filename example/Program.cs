@@ -95,10 +95,8 @@ static class Program
 	{
 		Inspector.Add<level1>();
 		GameObject limo = new GameObject("Limo");
-		limo.tag = "limo";
 		limo.AddComponent<Renderer>().material = Inspector.Mat("limo");
-		limo.AddComponent<Rigidbody>();
-		Collider car = limo.AddComponent<Collider>();
+		Collider car = Inspector.Car(limo);
 		GameObject mainCamera = new GameObject("MainCamera");
 		mainCamera.AddComponent<Camera>();
 		mainCamera.AddComponent<VehicleCamera>().distance = 9.76f;

@@ -57,7 +57,7 @@ public class LevelTests
 		Scene.Load("Level1");
 		Inspector.Add<level1>();
 		Level_1_2_script level = Inspector.Add<Level_1_2_script>();
-		Collider car = Scene.Car(level.Limo);
+		Collider car = Inspector.Car(level.Limo);
 		VehicleCamera follow = level.MC.AddComponent<VehicleCamera>();
 		level.GP_Sound_1.AddComponent<AudioSource>();
 		level.ModelCam.SetActive(false);
@@ -82,7 +82,7 @@ public class LevelTests
 	{
 		Scene.Load(levelName);
 		Level_3_4_Script level = Inspector.Add<Level_3_4_Script>();
-		car = Scene.Car(level.Limo);
+		car = Inspector.Car(level.Limo);
 		level.MC.AddComponent<VehicleCamera>();
 		level.GP_Sound_1.AddComponent<AudioSource>();
 		foreach (GameObject hidden in new[] { level.Passenger_Spot_2, level.Models_L2, level.ModelCam, level.ModelCam_2 }) {
@@ -135,7 +135,7 @@ public class LevelTests
 	{
 		Scene.Load("Level1");
 		DiscSpotScript spot = Inspector.Add<DiscSpotScript>();
-		Collider car = Scene.Car(spot.Limo);
+		Collider car = Inspector.Car(spot.Limo);
 		spot.ParkingCircle.SetActive(false);
 		spot.ParkingRing.SetActive(false);
 		spot.LevelCompleteDialog.SetActive(false);
@@ -163,7 +163,7 @@ public class LevelTests
 		DiscSpotScript spot = Scene.Spot(new GameObject("Disco_Spot"), new GameObject("Limo"), null);
 		spot.LevelCompleteDialog = dialog;
 		Scene.Frames(8, 1);
-		spot.gameObject.SendMessage("OnTriggerEnter", Scene.Car(spot.Limo));
+		spot.gameObject.SendMessage("OnTriggerEnter", Inspector.Car(spot.Limo));
 		return success;
 	}
 

@@ -37,14 +37,6 @@ static class Scene
 		return output;
 	}
 
-	// The limo as a level holds it: tagged, with its body and collider.
-	public static Collider Car(GameObject limo)
-	{
-		limo.tag = "limo";
-		limo.AddComponent<Rigidbody>();
-		return limo.AddComponent<Collider>();
-	}
-
 	// A parking spot on the given object, draining the given ring.
 	public static DiscSpotScript Spot(GameObject on, GameObject limo, Image ring)
 	{
