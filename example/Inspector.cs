@@ -34,6 +34,20 @@ public static class Inspector
 		return limo.AddComponent<Collider>();
 	}
 
+	// The disco spot as a level holds it: its level-complete dialog, hidden, carries LevelSuccessScript.
+	public static LevelSuccessScript DiscoSpot(GameObject on, GameObject limo)
+	{
+		GameObject dialog = new GameObject("LevelCompleteDialog");
+		dialog.SetActive(false);
+		LevelSuccessScript success = Fill(dialog.AddComponent<LevelSuccessScript>());
+		success.LevelSuccessMenu.SetActive(false);
+		DiscSpotScript spot = on.AddComponent<DiscSpotScript>();
+		spot.Limo = limo;
+		spot.LevelCompleteDialog = dialog;
+		Fill(spot);
+		return success;
+	}
+
 	public static Material Mat(string name)
 	{
 		Material material = new Material(new Shader());

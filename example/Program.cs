@@ -126,15 +126,7 @@ static class Program
 		pickup.ParkingRing = level.ParkingRing;
 		Inspector.Fill(pickup).LevelCompleteDialog.SetActive(false);
 
-		// The disco spot's level-complete dialog carries LevelSuccessScript.
-		GameObject dialog = new GameObject("LevelCompleteDialog");
-		dialog.SetActive(false);
-		LevelSuccessScript success = Inspector.Fill(dialog.AddComponent<LevelSuccessScript>());
-		success.LevelSuccessMenu.SetActive(false);
-		DiscSpotScript discoSpot = level.Disco_Spot.AddComponent<DiscSpotScript>();
-		discoSpot.Limo = limo;
-		discoSpot.LevelCompleteDialog = dialog;
-		Inspector.Fill(discoSpot);
+		LevelSuccessScript success = Inspector.DiscoSpot(level.Disco_Spot, limo);
 
 		Engine.Frame(0.25f);
 		Console.WriteLine("== Level1: limo painted " + limo.renderer.material.name + "; clock at " + timer.Timer.text);

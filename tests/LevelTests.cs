@@ -151,19 +151,15 @@ public class LevelTests
 		Assert.False(spot.ParkingCircle.activeSelf || spot.ParkingRing.activeSelf);
 	}
 
-	// A level whose disco spot carries the level-complete dialog with LevelSuccessScript.
+	// A level whose limo parks on its disco spot.
 	static LevelSuccessScript Success(string levelName, out TimerScript timer)
 	{
 		Scene.Load(levelName);
 		timer = Inspector.Add<TimerScript>();
-		GameObject dialog = new GameObject("LevelCompleteDialog");
-		dialog.SetActive(false);
-		LevelSuccessScript success = Inspector.Fill(dialog.AddComponent<LevelSuccessScript>());
-		success.LevelSuccessMenu.SetActive(false);
-		DiscSpotScript spot = Scene.Spot(new GameObject("Disco_Spot"), new GameObject("Limo"), null);
-		spot.LevelCompleteDialog = dialog;
+		GameObject spot = new GameObject("Disco_Spot"), limo = new GameObject("Limo");
+		LevelSuccessScript success = Inspector.DiscoSpot(spot, limo);
 		Scene.Frames(8, 1);
-		spot.gameObject.SendMessage("OnTriggerEnter", Inspector.Car(spot.Limo));
+		spot.SendMessage("OnTriggerEnter", Inspector.Car(limo));
 		return success;
 	}
 
