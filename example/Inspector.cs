@@ -34,6 +34,15 @@ public static class Inspector
 		return limo.AddComponent<Collider>();
 	}
 
+	// A passenger spot on the given object, draining the ring that its level script watches.
+	public static DiscSpotScript PassengerSpot(GameObject on, GameObject limo, Image ring)
+	{
+		DiscSpotScript spot = on.AddComponent<DiscSpotScript>();
+		spot.Limo = limo;
+		spot.RingImage = ring;
+		return Fill(spot);
+	}
+
 	// The disco spot as a level holds it: its level-complete dialog, hidden, carries LevelSuccessScript.
 	public static LevelSuccessScript DiscoSpot(GameObject on, GameObject limo)
 	{

@@ -119,12 +119,10 @@ static class Program
 		}
 
 		// The passenger spot drains the ring that Level_1_2_script watches.
-		DiscSpotScript pickup = level.Passenger_Spot.AddComponent<DiscSpotScript>();
-		pickup.Limo = limo;
-		pickup.RingImage = level.RingImage;
+		DiscSpotScript pickup = Inspector.PassengerSpot(level.Passenger_Spot, limo, level.RingImage);
 		pickup.ParkingCircle = level.ParkingCircle;
 		pickup.ParkingRing = level.ParkingRing;
-		Inspector.Fill(pickup).LevelCompleteDialog.SetActive(false);
+		pickup.LevelCompleteDialog.SetActive(false);
 
 		LevelSuccessScript success = Inspector.DiscoSpot(level.Disco_Spot, limo);
 

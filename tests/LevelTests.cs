@@ -62,7 +62,7 @@ public class LevelTests
 		level.GP_Sound_1.AddComponent<AudioSource>();
 		level.ModelCam.SetActive(false);
 		level.Walk_L1.SetActive(false);
-		Scene.Spot(level.Passenger_Spot, level.Limo, level.RingImage);
+		Inspector.PassengerSpot(level.Passenger_Spot, level.Limo, level.RingImage);
 
 		level.Passenger_Spot.SendMessage("OnTriggerEnter", car);
 		Scene.Frames(102);
@@ -88,8 +88,8 @@ public class LevelTests
 		foreach (GameObject hidden in new[] { level.Passenger_Spot_2, level.Models_L2, level.ModelCam, level.ModelCam_2 }) {
 			hidden.SetActive(false);
 		}
-		Scene.Spot(level.Passenger_Spot, level.Limo, level.RingImage);
-		Scene.Spot(level.Passenger_Spot_2, level.Limo, level.RingImage);
+		Inspector.PassengerSpot(level.Passenger_Spot, level.Limo, level.RingImage);
+		Inspector.PassengerSpot(level.Passenger_Spot_2, level.Limo, level.RingImage);
 
 		level.Passenger_Spot.SendMessage("OnTriggerEnter", car);
 		Scene.Frames(102);

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -35,14 +34,5 @@ static class Scene
 		StringWriter output = new StringWriter();
 		Console.SetOut(output);
 		return output;
-	}
-
-	// A parking spot on the given object, draining the given ring.
-	public static DiscSpotScript Spot(GameObject on, GameObject limo, Image ring)
-	{
-		DiscSpotScript spot = on.AddComponent<DiscSpotScript>();
-		spot.Limo = limo;
-		spot.RingImage = ring;
-		return Inspector.Fill(spot);
 	}
 }
