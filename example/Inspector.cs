@@ -34,6 +34,18 @@ public static class Inspector
 		return limo.AddComponent<Collider>();
 	}
 
+	// The level clock, and the game-over menu, hidden, that it opens when it runs out.
+	public static TimerScript Clock(GameObject limo)
+	{
+		GameOverScript gameOver = Add<GameOverScript>();
+		gameOver.Limo = limo;
+		gameOver.GameOverMenu.SetActive(false);
+		TimerScript timer = Add<TimerScript>();
+		timer.GameOverMenuObject = gameOver.gameObject;
+		timer.GameOverSound.SetActive(false);
+		return timer;
+	}
+
 	// A passenger spot on the given object, draining the ring that its level script watches.
 	public static DiscSpotScript PassengerSpot(GameObject on, GameObject limo, Image ring)
 	{

@@ -102,12 +102,7 @@ static class Program
 		mainCamera.AddComponent<VehicleCamera>().distance = 9.76f;
 		Inspector.Add<SelectedCarColorScript>().Limo = limo;
 
-		GameOverScript gameOver = Inspector.Add<GameOverScript>();
-		gameOver.Limo = limo;
-		gameOver.GameOverMenu.SetActive(false);
-		TimerScript timer = Inspector.Add<TimerScript>();
-		timer.GameOverMenuObject = gameOver.gameObject;
-		timer.GameOverSound.SetActive(false);
+		TimerScript timer = Inspector.Clock(limo);
 
 		Level_1_2_script level = new GameObject("Level_1_2_script").AddComponent<Level_1_2_script>();
 		level.Limo = limo;

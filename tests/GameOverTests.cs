@@ -8,13 +8,10 @@ public class GameOverTests
 	static GameOverScript Level(out TimerScript timer)
 	{
 		Scene.Load("Level1");
-		GameOverScript gameOver = Inspector.Add<GameOverScript>();
-		gameOver.Limo.AddComponent<Rigidbody>();
-		gameOver.GameOverMenu.SetActive(false);
-		timer = Inspector.Add<TimerScript>();
-		timer.GameOverMenuObject = gameOver.gameObject;
-		timer.GameOverSound.SetActive(false);
-		return gameOver;
+		GameObject limo = new GameObject("Limo");
+		limo.AddComponent<Rigidbody>();
+		timer = Inspector.Clock(limo);
+		return timer.GameOverMenuObject.GetComponent<GameOverScript>();
 	}
 
 	[Fact]
