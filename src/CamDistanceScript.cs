@@ -81,6 +81,8 @@ public class CamDistanceScript : MonoBehaviour
 	void OnTriggerEnter(Collider other)
 	{
 		ChangeDistance = true;
+		// Entered again on the way back in, the pull-out starts over.
+		ChangeDistanceBack = false;
 		// Gravity is raised to four times normal while the camera pulls out. Any collider, not
 		// just the car, starts this effect.
 		Vector3 newGravity = new Vector3(0.0F, -40F, 0.0F);

@@ -30,13 +30,16 @@ public class CameraTests
 			VehicleCamera follow = script.MC.AddComponent<VehicleCamera>();
 			follow.distance = 9.76f;
 
-			script.gameObject.SendMessage("OnTriggerEnter", new GameObject("Rock").AddComponent<Collider>());
+			Collider rock = new GameObject("Rock").AddComponent<Collider>();
+			script.gameObject.SendMessage("OnTriggerEnter", rock);
 			Assert.Equal(-40, Physics.gravity.y);
 			Engine.Frame(0.25f);
 			Assert.Equal(9.96f, follow.distance, 3);
 
 			float farthest = 0;
-			for (int i = 0; i < 400; i++) {
+			for (int i = 0; i < 530; i++) {
+				// Entered again on the way back in: out to 35 once more, then back to rest.
+				if (i == 130) script.gameObject.SendMessage("OnTriggerEnter", rock);
 				Engine.Frame(0.25f);
 				farthest = System.Math.Max(farthest, follow.distance);
 			}
