@@ -61,9 +61,9 @@ public class SelteMexInitializer : SelteMex.PELDERIXNetworkHandlerDelegate {
 		if(DisplayInterestitial && isAppLaunch)
 		SelteMex.MelrovikAds.getInterestitial ("MainMenu");
 		
-		// On every start after the first, the BackToMenu interstitial is requested, whatever
-		// DisplayInterestitial is set to.
-		if(!isAppLaunch)
+		// On every start after the first, the BackToMenu interstitial is requested when
+		// BackToMenuInter is set.
+		if(BackToMenuInter && !isAppLaunch)
 			SelteMex.MelrovikAds.getInterestitial("BackToMenu");
 
 

@@ -26,10 +26,14 @@ public class AdTests
 		}
 
 		Scene.Load("MainMenuScene");
+		Inspector.Add<SelteMexInitializer>().BackToMenuInter = true;
+		Engine.Frame(0.25f);
+		// A later start with its BackToMenu flag off asks for none.
+		Scene.Load("MainMenuScene");
 		Inspector.Add<SelteMexInitializer>();
 		Engine.Frame(0.25f);
 
-		Assert.Contains("getInterestitial(BackToMenu)", output.ToString());
+		Assert.Single(Regex.Matches(output.ToString(), "getInterestitial\\(BackToMenu"));
 		Assert.Single(Regex.Matches(output.ToString(), "setConfig"));
 		Assert.Single(Regex.Matches(output.ToString(), "getInterestitial\\(MainMenu"));
 	}
