@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Handles the single-pickup flow of Level1 and Level2. It picks the level from the CurrentLevel
-/// pref, not from the scene name.
+/// pref as Start finds it, not from the scene name.
 /// </summary>
 public class Level_1_2_script : MonoBehaviour {
 
@@ -16,31 +16,37 @@ public class Level_1_2_script : MonoBehaviour {
 	public GameObject GP_Sound_1,GP_Sound_2;
 	public GameObject CameraMove1,ModelCam,ModelCam_2,MC;
 	public bool CoroutineCalled;
+	// Read once: Level_Placement_Script writes CurrentLevel back to Level1 5 s into the level.
+	string currentLevel;
 	// Use this for initialization
 	void Start () {
 	
 		Disco_Spot.SetActive (false);
+		currentLevel = PlayerPrefs.GetString ("CurrentLevel");
 	}
 
 	IEnumerator CameraMoveFunc()
 	{
-		if (PlayerPrefs.GetString ("CurrentLevel") == "Level1") {
+		// Level2 plays the cut-scene on its own model camera and models.
+		bool L2 = currentLevel == "Level2";
+		GameObject Cam = L2 ? ModelCam_2 : ModelCam, Models = L2 ? Models_L2 : Models_L1, Walk = L2 ? Walk_L2 : Walk_L1;
+		if (currentLevel == "Level1" || L2) {
 			GP_Sound_1.GetComponent<AudioSource>().volume=0;
 			GP_Sound_2.SetActive(true);
-			ModelCam.SetActive (true);
+			Cam.SetActive (true);
 			// The waits use scaled time: 3 s on the model camera, 2.8 s of walking, then 1.1 s,
 			// about 6.9 s in all.
 			yield return new WaitForSeconds(3);
-			ModelCam.SetActive (false);
+			Cam.SetActive (false);
 			CameraMove1.SetActive (true);
-			Models_L1.SetActive (false);
-			Walk_L1.SetActive (true);
+			Models.SetActive (false);
+			Walk.SetActive (true);
 			yield return new WaitForSeconds(2.8f);
-			Walk_L1.SetActive (false);
+			Walk.SetActive (false);
 			yield return new WaitForSeconds(1.1f);
 			GP_Sound_1.GetComponent<AudioSource>().volume=0.35f;
 			GP_Sound_2.SetActive(false);
-			Walk_L1.SetActive (false);
+			Walk.SetActive (false);
 			CameraMove1.SetActive (false);
 			MC.GetComponent<VehicleCamera>().enabled=true;
 			Limo.rigidbody.isKinematic=false;
@@ -49,13 +55,13 @@ public class Level_1_2_script : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// An empty ring means the player has waited long enough at the spot.
-		if (RingImage.fillAmount <= 0 && PlayerPrefs.GetString ("CurrentLevel") == "Level1") {
+		if (RingImage.fillAmount <= 0 && currentLevel == "Level1") {
 			Passenger_Spot.SetActive (false);
 			Disco_Spot.SetActive (true);
 			CameraMovePhase=true;
 		}
 
-		else if (RingImage.fillAmount <= 0 && PlayerPrefs.GetString ("CurrentLevel") == "Level2") {
+		else if (RingImage.fillAmount <= 0 && currentLevel == "Level2") {
 			Passenger_Spot_2.SetActive (false);
 			Disco_Spot_2.SetActive (true);
 			CameraMovePhase=true;

@@ -77,6 +77,34 @@ public class LevelTests
 		Assert.Equal(0.35f, level.GP_Sound_1.GetComponent<AudioSource>().volume);
 	}
 
+	[Fact]
+	public void EmptyRingInLevel2ShowsItsOwnDiscoSpotAfterItsCutScenePastFiveSeconds()
+	{
+		Scene.Load("Level2");
+		Inspector.Add<level2>();
+		Inspector.Add<Level_Placement_Script>();
+		Level_1_2_script level = Inspector.Add<Level_1_2_script>();
+		Collider car = Inspector.Car(level.Limo);
+		VehicleCamera follow = level.MC.AddComponent<VehicleCamera>();
+		level.GP_Sound_1.AddComponent<AudioSource>();
+		foreach (GameObject hidden in new[] { level.Disco_Spot_2, level.ModelCam_2, level.Walk_L2 }) {
+			hidden.SetActive(false);
+		}
+		Inspector.PassengerSpot(level.Passenger_Spot_2, level.Limo, level.RingImage);
+
+		// Reached after Level_Placement_Script has written CurrentLevel back to Level1.
+		Scene.Frames(24);
+		level.Passenger_Spot_2.SendMessage("OnTriggerEnter", car);
+		Scene.Frames(102);
+		Assert.True(!level.Passenger_Spot_2.activeSelf && level.Disco_Spot_2.activeSelf && !level.Disco_Spot.activeSelf);
+		Assert.True(level.ModelCam_2.activeSelf && !follow.enabled);
+
+		Scene.Frames(16);
+		Assert.True(!level.ModelCam_2.activeSelf && level.Walk_L2.activeSelf);
+		Scene.Frames(16);
+		Assert.True(!level.Walk_L2.activeSelf && follow.enabled && !level.Limo.rigidbody.isKinematic);
+	}
+
 	// Plays a two-pickup level up to the first empty ring.
 	static Level_3_4_Script FirstPickup(string levelName, out Collider car)
 	{
