@@ -47,9 +47,7 @@ public class CamDistanceScript : MonoBehaviour
 					ChangeDistanceBack = false;
 					// Setting gravity back to -10 here undoes the -40 set on trigger entry, and it
 					// happens only when the camera has settled.
-					Vector3 newGravity = new Vector3(0.0F, -10F, 0.0F);
-					Physics.gravity = newGravity;
-					Physics.gravity = newGravity;
+					Physics.gravity = new Vector3(0.0F, -10F, 0.0F);
 				}
 			}else if(Application.loadedLevelName == "SLR")
 			{
@@ -58,9 +56,7 @@ public class CamDistanceScript : MonoBehaviour
 					MC.GetComponent<VehicleCamera>().distance -= 0.15f;
 				}else{
 					ChangeDistanceBack = false;
-					Vector3 newGravity = new Vector3(0.0F, -10F, 0.0F);
-					Physics.gravity = newGravity;
-					Physics.gravity = newGravity;
+					Physics.gravity = new Vector3(0.0F, -10F, 0.0F);
 				}
 			}else{
 				if(MC.GetComponent<VehicleCamera>().distance > 9.76f)
@@ -68,9 +64,7 @@ public class CamDistanceScript : MonoBehaviour
 					MC.GetComponent<VehicleCamera>().distance -= 0.15f;
 				}else{
 					ChangeDistanceBack = false;
-					Vector3 newGravity = new Vector3(0.0F, -10F, 0.0F);
-					Physics.gravity = newGravity;
-					Physics.gravity = newGravity;
+					Physics.gravity = new Vector3(0.0F, -10F, 0.0F);
 				}
 			}
 			
@@ -85,8 +79,6 @@ public class CamDistanceScript : MonoBehaviour
 		ChangeDistanceBack = false;
 		// Gravity is raised to four times normal while the camera pulls out. Any collider, not
 		// just the car, starts this effect.
-		Vector3 newGravity = new Vector3(0.0F, -40F, 0.0F);
-		Physics.gravity = newGravity;
-		Physics.gravity = newGravity;
+		Physics.gravity = new Vector3(0.0F, -40F, 0.0F);
 	}
 }
