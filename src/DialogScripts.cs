@@ -31,7 +31,7 @@ public class DialogScripts : MonoBehaviour {
 	public void RestartButton2()
 	{
 		// Reloads the current scene by index, which resets all of its state.
-		Application.LoadLevel ((Application.loadedLevel));
+		Application.LoadLevel (Application.loadedLevel);
 	}
 	
 	public void MainMenu()

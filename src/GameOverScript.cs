@@ -9,7 +9,6 @@ using UnityEngine.UI;
 public class GameOverScript : MonoBehaviour {
 
 	public GameObject GameOverMenu, Race, Brake, Left, Right, CameraButton, HB, Reset, Limo, ResumeButton, RestartButton, MainMenuButton, TimerText, TimerSprite;
-	bool pauseClick = new bool();
 	// Use this for initialization
 	void Start () {
 

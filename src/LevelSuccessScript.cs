@@ -7,7 +7,6 @@ using UnityEngine.UI;
 public class LevelSuccessScript : MonoBehaviour {
 	
 	public GameObject LevelSuccessMenu, Race, Brake, Left, Right, CameraButton, HB, Reset, Limo, NextButton, RestartButton, MainMenuButton, TimerText, TimerSprite;
-	bool pauseClick = new bool();
 	// Use this for initialization
 	void Start () {
 
