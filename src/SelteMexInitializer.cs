@@ -8,7 +8,7 @@ using SelteMex;
 public class SelteMexInitializer : SelteMex.PELDERIXNetworkHandlerDelegate {
 	
 	#region GSSSDK-PARAMS
-	public enum MyEnumeratedType
+	public enum Orientation
 	{
 		LandScape,
 		Portriat
@@ -18,7 +18,7 @@ public class SelteMexInitializer : SelteMex.PELDERIXNetworkHandlerDelegate {
 	public string appPackage;
 	public string appName;
 	public string AppVersion;
-	public MyEnumeratedType ScreenOrientation;
+	public Orientation ScreenOrientation;
 	private int orientationValue;
 	public bool testModeEnabled;
 	#endregion
@@ -37,7 +37,7 @@ public class SelteMexInitializer : SelteMex.PELDERIXNetworkHandlerDelegate {
 	#region UNITY-LIFECYCLE
 	void Start () 
 	{
-		if(ScreenOrientation == MyEnumeratedType.LandScape)
+		if(ScreenOrientation == Orientation.LandScape)
 		{
 			orientationValue = MelrovikAds.ScreenOrientation_Landscape;
 		} else {
